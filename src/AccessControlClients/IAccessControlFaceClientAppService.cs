@@ -1,0 +1,5 @@
+using Zalvotia.Ics.AccessControl.AccessControlClients.Dtos;
+
+namespace Zalvotia.Ics.AccessControl.AccessControlClients;
+
+public interface IAccessControlFaceClientAppService : ICrudAppService<AccessControlFaceClientDto, Guid, AccessControlClientPagedAndSortedResultRequestDto, CreateUpdateAccessControlFaceClientDto>;

@@ -1,0 +1,3 @@
+namespace Zalvotia.Ics.AccessControl.Localization;
+
+public class AccessControlResource;
