@@ -58,4 +58,17 @@ public class AccessControlTests
         Assert.Equal(1, (await SendAsync(HttpMethod.Get, $"areas/employee?AreaId={area}")).GetProperty("totalCount").GetInt32());
         Assert.Equal(employee, (await SendAsync(HttpMethod.Get, $"areas/employee?AreaId={other}")).GetProperty("items")[0].GetProperty("employeeId").GetGuid());
     }
+
+    [Theory]
+    [InlineData("clients/client")]
+    [InlineData("clients/face-client")]
+    public async Task ClientsByArea(string route)
+    {
+        var area = Guid.NewGuid();
+        await SendAsync(HttpMethod.Post, route, new { name = "Gate 1", areaId = area, deviceNo = "D1" });
+        await SendAsync(HttpMethod.Post, route, new { name = "Gate 2", areaId = Guid.NewGuid(), deviceNo = "D2" });
+        var page = await SendAsync(HttpMethod.Get, $"{route}?AreaId={area}");
+        Assert.Equal(1, page.GetProperty("totalCount").GetInt32());
+        Assert.Equal("Gate 1", page.GetProperty("items")[0].GetProperty("name").GetString());
+    }
 }

@@ -1,5 +1,6 @@
 using Microsoft.EntityFrameworkCore;
 using Zalvotia.Ics.AccessControl.AccessControlAreas;
+using Zalvotia.Ics.AccessControl.AccessControlClients;
 
 namespace Zalvotia.Ics.AccessControl.EntityFrameworkCore;
 
@@ -7,4 +8,6 @@ public class AccessControlDbContext(DbContextOptions<AccessControlDbContext> opt
 {
     public DbSet<AccessControlArea> AccessControlAreas { get; set; }
     public DbSet<AccessControlAreaEmployee> AccessControlAreaEmployees { get; set; }
+    public DbSet<AccessControlClient> AccessControlClients { get; set; }
+    public DbSet<AccessControlFaceClient> AccessControlFaceClients { get; set; }
 }
