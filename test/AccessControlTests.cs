@@ -2,8 +2,11 @@ using System.Net.Http.Json;
 using System.Text.Json;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Microsoft.Extensions.DependencyInjection;
+using NPOI.XSSF.UserModel;
 using Xunit;
+using Zalvotia.Ics.AccessControl.Enum;
 using Zalvotia.Ics.AccessControl.EntityFrameworkCore;
+using Zalvotia.Ics.AccessControl.Records;
 
 namespace Zalvotia.Ics.AccessControl.Tests;
 
@@ -70,5 +73,46 @@ public class AccessControlTests
         var page = await SendAsync(HttpMethod.Get, $"{route}?AreaId={area}");
         Assert.Equal(1, page.GetProperty("totalCount").GetInt32());
         Assert.Equal("Gate 1", page.GetProperty("items")[0].GetProperty("name").GetString());
+    }
+
+    [Fact]
+    public async Task CurrentRecordsAndHomeCounts()
+    {
+        Guid area = Guid.NewGuid(), other = Guid.NewGuid();
+        foreach (var (areaId, isVehicle) in new[] { (area, false), (area, false), (area, true), (other, false) })
+            await SendAsync(HttpMethod.Post, "records/current-record", new { areaId, name = "Li", isVehicle });
+        Assert.Equal(4, (await SendAsync(HttpMethod.Get, "records/current-record/list")).GetArrayLength());
+        Assert.Equal(2, (await SendAsync(HttpMethod.Get, $"records/home/count?areaId={area}")).GetProperty("number").GetInt32());
+        Assert.Equal(1, (await SendAsync(HttpMethod.Get, $"records/home/vehicel-count?areaId={area}")).GetProperty("number").GetInt32());
+    }
+
+    [Fact]
+    public async Task VehicleRecords()
+    {
+        Guid area = Guid.NewGuid();
+        Insert(new AccessRecord { AreaId = area, PlateNo = "A1", RecordTime = new(2026, 1, 1) },
+            new AccessRecord { AreaId = area, PlateNo = "A3", RecordTime = new(2026, 1, 3) },
+            new AccessRecord { AreaId = area, PlateNo = "A2", RecordTime = new(2026, 1, 2) },
+            new AccessRecord { AreaId = Guid.NewGuid(), PlateNo = "B1", RecordTime = new(2026, 1, 4) });
+        Assert.Equal(3, (await SendAsync(HttpMethod.Get, $"records/record?AreaId={area}")).GetProperty("totalCount").GetInt32());
+        var items = (await SendAsync(HttpMethod.Get, $"records/home/vehicle-record?AreaId={area}&MaxResultCount=2")).GetProperty("items");
+        Assert.Equal(["A3", "A2"], items.EnumerateArray().Select(x => x.GetProperty("plateNo").GetString()));
+    }
+
+    [Fact]
+    public async Task PersonRecordsAndExport()
+    {
+        Guid area = Guid.NewGuid();
+        Insert(new AccessPersonRecord { AreaId = area, EmployeeName = "Li", RecordTime = new(2026, 1, 1, 8, 0, 0), Direction = AccessControlDirectionEnum.Out },
+            new AccessPersonRecord { AreaId = area, EmployeeName = "Wang", RecordTime = new(2026, 1, 2, 8, 0, 0), Direction = AccessControlDirectionEnum.In },
+            new AccessPersonRecord { AreaId = Guid.NewGuid(), EmployeeName = "Zhao", RecordTime = new(2026, 1, 3, 8, 0, 0) });
+        var items = (await SendAsync(HttpMethod.Get, $"records/home/record?AreaId={area}")).GetProperty("items");
+        Assert.Equal(["Wang", "Li"], items.EnumerateArray().Select(x => x.GetProperty("employeeName").GetString()));
+
+        var file = await _factory.CreateClient().GetStreamAsync("/access-control/records/access-person-record/export-excel?StartTime=2026-01-01&EndTime=2026-01-01T23:00");
+        var sheet = new XSSFWorkbook(file).GetSheetAt(0);
+        Assert.Equal("2026-01-01 08:00:00", sheet.GetRow(2).GetCell(0).StringCellValue);
+        Assert.Equal("出", sheet.GetRow(2).GetCell(6).StringCellValue);
+        Assert.Null(sheet.GetRow(3));
     }
 }

@@ -1,6 +1,7 @@
 using Microsoft.EntityFrameworkCore;
 using Zalvotia.Ics.AccessControl.AccessControlAreas;
 using Zalvotia.Ics.AccessControl.AccessControlClients;
+using Zalvotia.Ics.AccessControl.Records;
 
 namespace Zalvotia.Ics.AccessControl.EntityFrameworkCore;
 
@@ -10,4 +11,7 @@ public class AccessControlDbContext(DbContextOptions<AccessControlDbContext> opt
     public DbSet<AccessControlAreaEmployee> AccessControlAreaEmployees { get; set; }
     public DbSet<AccessControlClient> AccessControlClients { get; set; }
     public DbSet<AccessControlFaceClient> AccessControlFaceClients { get; set; }
+    public DbSet<AccessCurrentRecord> AccessCurrentRecords { get; set; }
+    public DbSet<AccessRecord> AccessRecords { get; set; }
+    public DbSet<AccessPersonRecord> AccessPersonRecords { get; set; }
 }

@@ -37,7 +37,7 @@ public class AccessPersonRecordController : AccessControlController
         // The template is opened from the application base directory on each request; the workbook
         // is only read into memory and written to a new stream, so the file on disk is not
         // changed.
-        using (FileStream fs = new(AppDomain.CurrentDomain.BaseDirectory + "\\" + filePath, FileMode.Open,
+        using (FileStream fs = new(AppDomain.CurrentDomain.BaseDirectory + filePath, FileMode.Open,
                    FileAccess.ReadWrite))
         {
             XSSFWorkbook workbook = new(fs);
@@ -71,7 +71,7 @@ public class AccessPersonRecordController : AccessControlController
             // 转换为字节数组  
             using (var stream = new MemoryStream())
             {
-                workbook.Write(stream);
+                workbook.Write(stream, true);
                 stream.Seek(0, SeekOrigin.Begin);
                 fileContent = stream.ToArray();
                 stream.Close();
