@@ -38,7 +38,7 @@ public class AccessPersonRecordController : AccessControlController
         // is only read into memory and written to a new stream, so the file on disk is not
         // changed.
         using (FileStream fs = new(AppDomain.CurrentDomain.BaseDirectory + filePath, FileMode.Open,
-                   FileAccess.ReadWrite))
+                   FileAccess.Read))
         {
             XSSFWorkbook workbook = new(fs);
 
